@@ -1,0 +1,50 @@
+/*
+ * Parses a page of friends' scores into IxdalorLeaderboardTopScore objects and a IxdalorResult for
+ * the success delegate, and error replies into a IxdalorError.
+ */
+using System.Collections.Generic;
+using UnityEngine;
+using Ixdalor;
+
+namespace LeaderboardGetFriendsScoresListCallBackLib{
+public class OnComplete{
+	OnSuccess onSuccess;
+	OnError onError;
+	
+	public OnComplete(){}
+	public void SetSuccessCallBack(OnSuccess del){
+		onSuccess = del;
+	}
+	public void SetErrorCallBack(OnError del){
+		onError = del;
+	}
+
+		public void GetonSuccess(string utf8string)
+		{
+			JsonData jdLeaderboards = JsonMapper.ToObject(utf8string);
+			// Reads the "entry" array as scores and startIndex, itemsPerPage and totalResults as
+			// paging; unlike the error path, nothing here falls back on bad JSON, so a failure
+			// throws to the caller.
+			List<IxdalorLeaderboardTopScore> response = JsonMapper.ToObject<List<IxdalorLeaderboardTopScore>>(jdLeaderboards["entry"].ToJson());
+			IxdalorResult res = new IxdalorResult();
+			res.start = (int)jdLeaderboards["startIndex"];
+			res.count = (int)jdLeaderboards["itemsPerPage"];
+			res.total = (int)jdLeaderboards["totalResults"];
+			onSuccess(response,res);
+		}
+		
+		public void GetonError(string key){
+			IxdalorError response;
+			try{
+				response = JsonMapper.ToObject<IxdalorError>(key);
+				onError(response);
+			}
+			catch {
+				response = new IxdalorError();
+				response.code = 500;
+				response.description = "Internal error.";
+				onError(response);
+			}
+		}
+}
+}

@@ -1,0 +1,52 @@
+/*
+ * Parses one leaderboard into a IxdalorLeaderboardResponse for the success delegate; unparsable
+ * success replies and all error replies reach the error delegate.
+ */
+using UnityEngine;
+using Ixdalor;
+
+namespace OnGetLeaderboardCallBackLib{
+public class OnComplete{
+	OnSuccess onSuccess;
+	OnError onError;
+	public OnComplete(){}
+
+	public void SetSuccessCallBack(OnSuccess del){
+		onSuccess = del;
+	}
+	public void SetErrorCallBack(OnError del){
+		onError = del;
+	}
+
+		public void GetonSuccess(string utf8string)
+		{
+			IxdalorLeaderboardResponse response = new IxdalorLeaderboardResponse();
+			try{
+				response = JsonMapper.ToObject<IxdalorLeaderboardResponse>(utf8string);
+				onSuccess(response);
+			}
+			catch{
+				// Unlike the inventory adapter, a bad success reply is reported here as error code
+				// 500, not as an empty success.
+				IxdalorError err = new IxdalorError();
+				err.code = 500;
+				err.description = "Internal error.";
+				onError(err);
+			}
+		}
+		
+		public void GetonError(string key){
+			IxdalorError response;
+			try{
+				response = JsonMapper.ToObject<IxdalorError>(key);
+				onError(response);
+			}
+			catch {
+				response = new IxdalorError();
+				response.code = 500;
+				response.description = "Internal error.";
+				onError(response);
+			}
+		}
+}
+}
