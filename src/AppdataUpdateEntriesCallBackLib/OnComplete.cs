@@ -34,7 +34,7 @@ namespace AppdataUpdateEntriesCallBackLib {
         public void GetonError(string key) {
             IxdalorError error;
             try{
-                error = Ixdalor.JsonMapper.ToObject<IxdalorError>(key);
+                error = JsonMapper.ToObject<IxdalorError>(key);
                 onError(error);
             }catch{
                 error = new IxdalorError();
