@@ -40,6 +40,7 @@ public class IxdalorCallbackManager : IIxdalorCallback {
 	public static RemoteNotificationSendCallBackLib.OnComplete pushsendLib = new RemoteNotificationSendCallBackLib.OnComplete();
 	public static RemoteNotificationGetEnableCallBackLib.OnComplete pushgetLib = new RemoteNotificationGetEnableCallBackLib.OnComplete();
 	public static RemoteNotificationSetEnableCallBackLib.OnComplete pushsetLib = new RemoteNotificationSetEnableCallBackLib.OnComplete();
+	public static RemoteNotificationHandlerCallBackLib.OnComplete pushhandleLib = new RemoteNotificationHandlerCallBackLib.OnComplete();
 
 	public static OnGetLeaderboardCallBackLib.OnComplete lbgetLib = new OnGetLeaderboardCallBackLib.OnComplete();
 	public static OnGetLeaderboardsCallBackLib.OnComplete lbsgetLib = new OnGetLeaderboardsCallBackLib.OnComplete();
@@ -219,7 +220,7 @@ public class IxdalorCallbackManager : IIxdalorCallback {
 	/// on as a list of user ids.
 	/// </summary>
 	public void OnFriendRequestCompleteDismiss(string message){
-		JsonData json = Ixdalor.JsonMapper.ToObject( message );
+		JsonData json = JsonMapper.ToObject( message );
 		List<string> userIds = new List<string>();
 		for(int i = 0; i<json.Count;i++){
 			userIds.Add(json[i].ToString());
@@ -341,10 +342,8 @@ public class IxdalorCallbackManager : IIxdalorCallback {
 		pushsetLib.GetonError( message );
 	}
 	
-	/// <summary>
-	/// Received pushes are accepted and ignored.
-	/// </summary>
 	public void OnPushHandleReceivedComplete(string message) {
+		pushhandleLib.GetonSuccess( message );
 	}
 	//Leaderboard//
 	public void OnGetLeaderBoardCompleteSuccess(string message) {
