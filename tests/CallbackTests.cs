@@ -227,10 +227,12 @@ public class CallbackTests
     public void LeaderboardLists()
     {
         var got = new List<string>();
-        IxdalorCallbackManager.lbsgetLib.SetSuccessCallBack((l, r) => { Page(r); got.Add(string.Join("|", l.Select(b => b.id))); });
-        IxdalorCallbackManager.lballLib.SetSuccessCallBack((l, r) => { Page(r); got.Add(string.Join("|", l.Select(b => b.id))); });
-        IxdalorCallbackManager.lbtopLib.SetSuccessCallBack((l, r) => { Page(r); got.Add(string.Join("|", l.Select(s => s.userId + "=" + s.value))); });
-        IxdalorCallbackManager.lbfriendsLib.SetSuccessCallBack((l, r) => { Page(r); got.Add(string.Join("|", l.Select(s => s.userId + "=" + s.value))); });
+        void Boards(List<IxdalorLeaderboardResponse> l, IxdalorResult r) { Page(r); got.Add(string.Join("|", l.Select(b => b.id))); }
+        void Scores(List<IxdalorLeaderboardTopScore> l, IxdalorResult r) { Page(r); got.Add(string.Join("|", l.Select(s => s.userId + "=" + s.value))); }
+        IxdalorCallbackManager.lbsgetLib.SetSuccessCallBack(Boards);
+        IxdalorCallbackManager.lballLib.SetSuccessCallBack(Boards);
+        IxdalorCallbackManager.lbtopLib.SetSuccessCallBack(Scores);
+        IxdalorCallbackManager.lbfriendsLib.SetSuccessCallBack(Scores);
         M.OnGetLeaderBoardsCompleteSuccess("{\"entry\":[{\"id\":\"lb1\"},{\"id\":\"lb2\"}]," + Paged);
         M.OnGetAllLeaderBoardsCompleteSuccess("{\"entry\":[{\"id\":\"lb3\"}]," + Paged);
         M.OnGetTopScorelistCompleteSuccess("{\"entry\":[{\"userId\":\"u1\",\"value\":12.5},{\"userId\":\"u2\",\"value\":3}]," + Paged);
