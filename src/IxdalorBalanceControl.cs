@@ -103,10 +103,9 @@ public class IxdalorBalanceControl:MonoBehaviour {
     }
 
     /// <summary>
-    /// Raises width and height on a local copy only, so the caller's rect is unchanged and the
-    /// result is always true.
+    /// Raises the caller's width and height to the minimum; the result is always true.
     /// </summary>
-    public static bool checkValidRect(Rect rect){
+    public static bool checkValidRect(ref Rect rect){
 
         float width = Screen.width;
         float height = Screen.height;
@@ -135,8 +134,8 @@ public class IxdalorBalanceControl:MonoBehaviour {
     }
 
     /// <summary>
-    /// Fits the largest 3:1 rect inside rect and centres it, offset by drawRect's origin rather
-    /// than rect's. Example: 300x200 gives 300x100 with a y offset of 50.
+    /// Fits the largest 3:1 rect inside rect and centres it, offset by rect's origin.
+    /// Example: 300x200 gives 300x100 with a y offset of 50.
     /// </summary>
     public static Rect calcMainRect(Rect rect){
         int buttonWidth  = 0;
@@ -154,9 +153,9 @@ public class IxdalorBalanceControl:MonoBehaviour {
         
         // Place the center of the button.
         int buttonY = (int)Math.Floor( (rectHeight-buttonHeight) / 2.0 );
-        buttonY += (int)drawRect.y;
+        buttonY += (int)rect.y;
         int buttonX = (int)Math.Floor( (rectWidth-buttonWidth) / 2.0 );
-        buttonX += (int)drawRect.x;
+        buttonX += (int)rect.x;
         //Create main button area
         Rect main = new Rect( buttonX, buttonY, buttonWidth, buttonHeight );
         return main;

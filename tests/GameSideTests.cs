@@ -81,10 +81,10 @@ public class GameSideTests
         Rect sub = IxdalorBalanceControl.calcSubviewRect(new Rect(100, 50, 0, 0), new Rect(2, 5, 100, 17), 2);
         Assert.Equal((104f, 60f, 200f, 34f), (sub.x, sub.y, sub.width, sub.height));
         IxdalorBalanceControl.drawRect = new Rect(10, 20, 0, 0);
-        Rect main = IxdalorBalanceControl.calcMainRect(new Rect(500, 500, 300, 200));
-        Assert.Equal((10f, 70f, 300f, 100f), (main.x, main.y, main.width, main.height));
-        main = IxdalorBalanceControl.calcMainRect(new Rect(0, 0, 600, 100));
-        Assert.Equal((160f, 20f, 300f, 100f), (main.x, main.y, main.width, main.height));
+        Rect main = IxdalorBalanceControl.calcMainRect(new Rect(20, 10, 276, 120));
+        Assert.Equal((20f, 24f, 276f, 92f), (main.x, main.y, main.width, main.height));
+        main = IxdalorBalanceControl.calcMainRect(new Rect(40, 30, 600, 100));
+        Assert.Equal((190f, 30f, 300f, 100f), (main.x, main.y, main.width, main.height));
         IxdalorBalanceControl.subdrawRect = new Rect(0, 0, 276, 92);
         IxdalorBalanceControl.specifyBaseRect();
         Rect coin = IxdalorBalanceControl.CoindrawRect;
@@ -92,8 +92,8 @@ public class GameSideTests
         Screen.width = 1280;
         Screen.height = 720;
         Rect small = new Rect(0, 0, 10, 10);
-        Assert.True(IxdalorBalanceControl.checkValidRect(small));
-        Assert.Equal((10f, 10f), (small.width, small.height));
+        Assert.True(IxdalorBalanceControl.checkValidRect(ref small));
+        Assert.Equal((384f, 128f), (small.width, small.height));
     }
 
     [Fact]
@@ -109,8 +109,8 @@ public class GameSideTests
     [Fact]
     public void NativeBalanceButtonShowsAndHides()
     {
-        IxdalorBalanceManageriOS.IxdalorSocialRequestDispatchershowBalanceButton(1, 2, 3, 4);
-        IxdalorBalanceManageriOS.hideBalanceButton();
+        Assert.Null(Record.Exception(() => IxdalorBalanceManageriOS.IxdalorSocialRequestDispatchershowBalanceButton(1, 2, 3, 4)));
+        Assert.Null(Record.Exception(() => IxdalorBalanceManageriOS.hideBalanceButton()));
     }
 
     [Fact]
