@@ -4,21 +4,16 @@
  * standard input as lines "MethodName message" and sent to IxdalorCallbackManager by name.
  */
 using System;
-using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using System.Runtime.InteropServices;
-using System.Text;
 using LitJson;
 
 static class Program
 {
     static void Main()
     {
-        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-        string sdk = Path.Combine(AppContext.BaseDirectory, "libsdkstub.so");
-        NativeLibrary.SetDllImportResolver(typeof(IxdalorCallbackManager).Assembly, (name, assembly, path) => NativeLibrary.Load(sdk));
+        Host.Start();
 
         foreach (FieldInfo lib in typeof(IxdalorCallbackManager).GetFields().Where(f => f.FieldType.Name == "OnComplete"))
         {

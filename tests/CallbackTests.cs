@@ -7,7 +7,6 @@ public class CallbackTests
 {
     static readonly IxdalorCallbackManager M = new IxdalorCallbackManager();
     const string Paged = "\"startIndex\":1,\"itemsPerPage\":2,\"totalResults\":5}";
-    IxdalorError error;
 
     void Page(IxdalorResult r) => Assert.Equal((1, 2, 5), (r.start, r.count, r.total));
 
@@ -63,6 +62,7 @@ public class CallbackTests
     public void GetEntriesGivesDictionaryOr500WhenUnreadable()
     {
         Dictionary<string, string> entries = null;
+        IxdalorError error = null;
         IxdalorCallbackManager.getetrLib.SetSuccessCallBack(e => entries = e);
         IxdalorCallbackManager.getetrLib.SetErrorCallBack(e => error = e);
         M.OnGetEntriesCompleteSuccess("{\"k1\":\"v1\",\"k2\":\"v2\"}");

@@ -4,24 +4,16 @@ using System.IO;
 using System.Linq;
 using System.Numerics;
 using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-using System.Text;
 using Ixdalor;
 using UnityEngine;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-static class Host
+static class TestHost
 {
-    // The host's part, as the example does it: Shift_JIS, and the code's DllImports resolved to the
-    // native SDK's stand-in.
+    // The host's part, as the example does it.
     [ModuleInitializer]
-    internal static void Start()
-    {
-        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-        string sdk = Path.Combine(AppContext.BaseDirectory, "libsdkstub.so");
-        NativeLibrary.SetDllImportResolver(typeof(IxdalorCallbackManager).Assembly, (name, assembly, path) => NativeLibrary.Load(sdk));
-    }
+    internal static void Start() => Host.Start();
 }
 
 public class GameSideTests
