@@ -155,13 +155,13 @@ public class IxdalorDispatcher {
     public static string shareMessage(string message, string title, string pictureUrl){
         string ret = "{";
         ret += "\"message\":";
-        ret += "\"" + ToUTF8( message ) + "\"";
+        ret += new JsonData( ToUTF8( message ) ).ToJson();
         ret += ",";
         ret += "\"title\":";
-        ret += "\"" + ToUTF8( title ) + "\"";
+        ret += new JsonData( ToUTF8( title ) ).ToJson();
         ret += ",";
         ret += "\"pictureUrl\":";
-        ret += "\""+ ToUTF8( pictureUrl ) + "\"";
+        ret += new JsonData( ToUTF8( pictureUrl ) ).ToJson();
         ret += "}";
         Debug.Log( "chunk: " + ret );
         return ToUTF8(ret);

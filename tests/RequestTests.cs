@@ -57,6 +57,8 @@ public class RequestTests
     {
         Assert.Equal("lb1", IxdalorDispatcher.deleteCurrentUserScore("lb1"));
         Assert.Equal("{\"message\":\"m\",\"title\":\"t\",\"pictureUrl\":\"p\"}", IxdalorDispatcher.shareMessage("m", "t", "p"));
+        LitJson.JsonData shared = LitJson.JsonMapper.ToObject(IxdalorDispatcher.shareMessage("say \"hi\" C:\\\n", "t", "p"));
+        Assert.Equal("say \"hi\" C:\\\n", (string)shared["message"]);
         Assert.Equal("[\"a\",\"b\"]", IxdalorDispatcher.openFriendRequestSender(AB));
     }
 
