@@ -180,13 +180,14 @@ public class CallbackTests
     }
 
     [Fact]
-    public void GetItemParsesOrGivesEmptyItem()
+    public void GetItemParsesOr500WhenUnreadable()
     {
-        var got = new List<IxdalorItemData>();
-        IxdalorCallbackManager.bnkinvLib.SetSuccessCallBack(got.Add);
+        var got = new List<string>();
+        IxdalorCallbackManager.bnkinvLib.SetSuccessCallBack(i => got.Add(i.id));
+        IxdalorCallbackManager.bnkinvLib.SetErrorCallBack(e => got.Add("error " + e.code));
         M.GetItemCompleteSuccess("{\"id\":\"i1\"}");
-        M.GetItemCompleteSuccess("not json");
-        Assert.Equal(new[] { "i1", null }, got.Select(i => i.id));
+        M.GetItemCompleteSuccess("{\"id\":");
+        Assert.Equal(new[] { "i1", "error 500" }, got);
     }
 
     [Fact]

@@ -58,16 +58,14 @@ public void GetonError(string key){
 			IxdalorError err;
 			try{
 				err = JsonMapper.ToObject<IxdalorError>(key);
-				onErr(err);
 			}
 			catch {
 				err = new IxdalorError();
 				err.code = 500;
 				err.description = "Internal error.";
-				
-				if(onErr != null){
-					onErr(err);
-				}
+			}
+			if(onErr != null){
+				onErr(err);
 			}
 	}
 			

@@ -44,20 +44,19 @@ namespace AppdataDelEntriesCallBackLib
 		
 		public void GetonError(string key)
 		{
+			IxdalorError error;
 			try
 			{
-				IxdalorError error = JsonMapper.ToObject<IxdalorError>(key);
-				onError(error);
+				error = JsonMapper.ToObject<IxdalorError>(key);
 			}
 			catch
 			{
-				// Any exception in the try block, including one thrown by onError itself, ends
-				// here and is reported as code 500.
-				IxdalorError error = new IxdalorError();
+				// An error body that cannot be parsed is reported as code 500.
+				error = new IxdalorError();
 				error.code = 500;
 				error.description = "Internal error.";
-				onError(error);
 			}
+			onError(error);
 		}
 	}
 }

@@ -15,18 +15,21 @@ namespace AppdataGetEntriesCallBackLib {
             onError = fnc;
         }
         /// <summary>
-        /// A parse failure or a throwing success handler is reported as code 500. onError must be
+        /// A parse failure is reported as code 500. onError must be
         /// set first, or the catch throws.
         /// </summary>
         public void GetonSuccess(string utf8string) {
+            Dictionary<string,string> entries;
             try{
-                onSuccess(JsonMapper.ToObject<Dictionary<string,string>>(utf8string));
+                entries = JsonMapper.ToObject<Dictionary<string,string>>(utf8string);
             }catch{
                 IxdalorError error    = new IxdalorError();
                 error.code = 500;
                 error.description = "Internal error.";
                 onError(error);
+                return;
             }
+            onSuccess(entries);
         }
         /// <summary>
         /// An error body that cannot be parsed still reaches onError as a generic code 500.
@@ -35,13 +38,12 @@ namespace AppdataGetEntriesCallBackLib {
             IxdalorError error;
             try{
                 error = JsonMapper.ToObject< IxdalorError >(err);
-                onError(error);
             }catch{
                 error    = new IxdalorError();
                 error.code = 500;
                 error.description = "Internal error.";
-                onError(error);
             }
+            onError(error);
 
         }
     }

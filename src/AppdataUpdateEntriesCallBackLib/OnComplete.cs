@@ -35,13 +35,12 @@ namespace AppdataUpdateEntriesCallBackLib {
             IxdalorError error;
             try{
                 error = JsonMapper.ToObject<IxdalorError>(key);
-                onError(error);
             }catch{
                 error = new IxdalorError();
                 error.code = 500;
                 error.description = "Internal error.";
-                onError(error);
             }
+            onError(error);
         }
     }
 }

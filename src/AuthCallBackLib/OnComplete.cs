@@ -32,20 +32,19 @@ namespace AuthCallBackLib
 		
 		public void GetonError(string key)
 		{
+			IxdalorError error;
 			try
 			{
-				IxdalorError error = JsonMapper.ToObject<IxdalorError>(key);
-				onError(error);
+				error = JsonMapper.ToObject<IxdalorError>(key);
 			}
 			catch
 			{
-				// JSON that fails to parse, or an exception from onError itself, falls back to a
-				// generic 500 error sent to the same handler.
-				IxdalorError error = new IxdalorError();
+				// JSON that fails to parse falls back to a generic 500 error.
+				error = new IxdalorError();
 				error.code = 500;
 				error.description = "Internal error.";
-				onError(error);
 			}
+			onError(error);
 		}
 	}
 }

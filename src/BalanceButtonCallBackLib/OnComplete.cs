@@ -26,14 +26,13 @@ public class OnComplete{
 			IxdalorError response;
 			try{
 				response = JsonMapper.ToObject<IxdalorError>(key);
-				onError(response);
 			}
 			catch {
 				response = new IxdalorError();
 				response.code = 500;
 				response.description = "Internal error.";
-				onError(response);
 			}
+			onError(response);
 		}
 }
 }

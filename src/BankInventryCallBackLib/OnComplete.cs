@@ -1,6 +1,6 @@
 /*
  * Parses an inventory item reply into IxdalorItemData for the success delegate and an error reply
- * into a IxdalorError.
+ * into a IxdalorError; an unparsable item reply goes to the error delegate as code 500.
  */
 using UnityEngine;
 using Ixdalor;
@@ -27,28 +27,28 @@ public class OnComplete{
 			
 			try{
 				response = JsonMapper.ToObject<IxdalorItemData>(key);
-				onSuccess(response);
 			}
 			catch {
-				// An unparsable reply is still reported as success, with a default IxdalorItemData,
-				// so callers see no error for bad data.
-				response = new IxdalorItemData();
-				onSuccess(response);
+				IxdalorError err = new IxdalorError();
+				err.code = 500;
+				err.description = "Internal error.";
+				onError(err);
+				return;
 			}
+			onSuccess(response);
 		}
 
 		public void GetonError(string key){
 			IxdalorError response;
 			try{
 				response = JsonMapper.ToObject<IxdalorError>(key);
-				onError(response);
 			}
 			catch {
 				response = new IxdalorError();
 				response.code = 500;
 				response.description = "Internal error.";
-				onError(response);
 			}
+			onError(response);
 		}
 }
 }

@@ -45,14 +45,13 @@ public void SetErrorCallBack(OnError del){
 			IxdalorError response;
 			try{
 				response = JsonMapper.ToObject<IxdalorError>(key);
-				onError(response);
 			}
 			catch {
 				response = new IxdalorError();
 				response.code = 500;
 				response.description = "Internal error.";
-				onError(response);
 			}
+			onError(response);
 	}
 }
 }

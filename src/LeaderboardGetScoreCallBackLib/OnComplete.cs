@@ -23,7 +23,6 @@ public OnComplete(){}
 			IxdalorLeaderboardTopScore response = new IxdalorLeaderboardTopScore();
 			try{
 				response = JsonMapper.ToObject<IxdalorLeaderboardTopScore>(utf8string);
-				onSuccess(response);
 			}
 			catch{
 				// A bad success reply becomes error code 500 "Internal error." rather than an
@@ -32,21 +31,22 @@ public OnComplete(){}
 				err.code = 500;
 				err.description = "Internal error.";
 				onError(err);
+				return;
 			}
+			onSuccess(response);
 		}
 		
 		public void GetonError(string key){
 			IxdalorError response;
 			try{
 				response = JsonMapper.ToObject<IxdalorError>(key);
-				onError(response);
 			}
 			catch {
 				response = new IxdalorError();
 				response.code = 500;
 				response.description = "Internal error.";
-				onError(response);
 			}
+			onError(response);
 		}
 }
 }

@@ -25,7 +25,6 @@ public void SetErrorCallBack(OnError del){
 		{
 			IxdalorLeaderboardTopScore response = new IxdalorLeaderboardTopScore();
 			try{	response = JsonMapper.ToObject<IxdalorLeaderboardTopScore>(utf8string);
-				onSuccess(response);
 			}
 			catch{
 				// An unreadable success reply is turned into a code-500 IxdalorError, so both
@@ -34,21 +33,22 @@ public void SetErrorCallBack(OnError del){
 				err.code = 500;
 				err.description = "Internal error.";
 				onError(err);
+				return;
 			}
+			onSuccess(response);
 		}
 		
 		public void GetonError(string key){
 			IxdalorError response;
 			try{
 				response = JsonMapper.ToObject<IxdalorError>(key);
-				onError(response);
 			}
 			catch {
 				response = new IxdalorError();
 				response.code = 500;
 				response.description = "Internal error.";
-				onError(response);
 			}
+			onError(response);
 		}
 }
 }

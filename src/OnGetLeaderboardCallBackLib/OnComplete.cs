@@ -23,30 +23,30 @@ public class OnComplete{
 			IxdalorLeaderboardResponse response = new IxdalorLeaderboardResponse();
 			try{
 				response = JsonMapper.ToObject<IxdalorLeaderboardResponse>(utf8string);
-				onSuccess(response);
 			}
 			catch{
-				// Unlike the inventory adapter, a bad success reply is reported here as error code
+				// As in the inventory adapter, a bad success reply is reported here as error code
 				// 500, not as an empty success.
 				IxdalorError err = new IxdalorError();
 				err.code = 500;
 				err.description = "Internal error.";
 				onError(err);
+				return;
 			}
+			onSuccess(response);
 		}
 		
 		public void GetonError(string key){
 			IxdalorError response;
 			try{
 				response = JsonMapper.ToObject<IxdalorError>(key);
-				onError(response);
 			}
 			catch {
 				response = new IxdalorError();
 				response.code = 500;
 				response.description = "Internal error.";
-				onError(response);
 			}
+			onError(response);
 		}
 }
 }

@@ -1,5 +1,6 @@
 /*
- * Parses an incoming push payload for the one stored delegate; this class has no error path.
+ * Parses an incoming push payload for the one stored delegate; this class has no error path, so a
+ * payload that cannot be parsed throws to the caller.
  */
 using UnityEngine;
 using Ixdalor;
@@ -16,16 +17,8 @@ public class OnComplete{
 
 		public void GetonSuccess(string utf8string)
 		{
-			IxdalorRemoteNotificationPayload response = new IxdalorRemoteNotificationPayload();
-			
-			try{
-				response = JsonMapper.ToObject<IxdalorRemoteNotificationPayload>(utf8string);
-				onSuccess(response);
-				}
-			catch {
-				// response still holds the default built before try, because the failed parse
-				// assigned nothing.
-				onSuccess(response);}
+			IxdalorRemoteNotificationPayload response = JsonMapper.ToObject<IxdalorRemoteNotificationPayload>(utf8string);
+			onSuccess(response);
 		}
 }
 }

@@ -1,6 +1,6 @@
 /*
  * Delivers the result of sending a push notification as a IxdalorRemoteNotificationResponse to the
- * success delegate, and error replies as a IxdalorError.
+ * success delegate, and error replies and unparsable results as a IxdalorError.
  */
 using UnityEngine;
 using Ixdalor;
@@ -27,28 +27,28 @@ public void SetErrorCallBack(OnError del){
 			
 			try{
 				response = JsonMapper.ToObject<IxdalorRemoteNotificationResponse>(utf8string);
-				onSuccess(response);
 				}
 			
 			catch {
-				// A reply that cannot be parsed is still reported as success, with a fresh default
-				// response object.
-				response = new IxdalorRemoteNotificationResponse();
-				onSuccess(response);}
+				IxdalorError err = new IxdalorError();
+				err.code = 500;
+				err.description = "Internal error.";
+				onError(err);
+				return;}
+			onSuccess(response);
 		}
 		
 		public void GetonError(string key){
 			IxdalorError response;
 			try{
 				response = JsonMapper.ToObject<IxdalorError>(key);
-				onError(response);
 			}
 			catch {
 				response = new IxdalorError();
 				response.code = 500;
 				response.description = "Internal error.";
-				onError(response);
 			}
+			onError(response);
 		}
 }
 }
