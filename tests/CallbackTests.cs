@@ -188,6 +188,9 @@ public class CallbackTests
         M.GetItemCompleteSuccess("{\"id\":\"i1\"}");
         M.GetItemCompleteSuccess("{\"id\":");
         Assert.Equal(new[] { "i1", "error 500" }, got);
+        IxdalorCallbackManager.bnkinvLib.SetSuccessCallBack(i => { got.Add(i.id); throw new InvalidOperationException(); });
+        Assert.Throws<InvalidOperationException>(() => M.GetItemCompleteSuccess("{\"id\":\"i2\"}"));
+        Assert.Equal(new[] { "i1", "error 500", "i2" }, got);
     }
 
     [Fact]
