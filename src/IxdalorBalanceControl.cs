@@ -68,22 +68,20 @@ public class IxdalorBalanceControl:MonoBehaviour {
     /// balance and icon are drawn over drawRect after the button.
     /// </summary>
     public static bool AndroidBalanceButton () {
-        bool ret = true;
-        ret= GUI.Button (drawRect, string.Empty);
-        GUI.TextField(new Rect(currencyNamedrawRect.x,currencyNamedrawRect.y,currencyNamedrawRect.width,currencyNamedrawRect.height),currencyName);
-        GUI.TextField(new Rect(balancedrawRect.x,balancedrawRect.y,balancedrawRect.width,balancedrawRect.height),valBalance);
+        bool ret = GUI.Button (drawRect, string.Empty);
+        GUI.TextField(currencyNamedrawRect,currencyName);
+        GUI.TextField(balancedrawRect,valBalance);
         /* Label for the coin icon on the balance */
-        GUI.Label(new Rect(CoindrawRect.x, CoindrawRect.y, CoindrawRect.width, CoindrawRect.height), string.Empty);
+        GUI.Label(CoindrawRect, string.Empty);
 
         return ret;
     }
     public static bool iOSBalanceButton (){
-        bool ret = true;
-        ret= GUI.Button (drawRect,String.Empty);
-        GUI.TextField(new Rect(currencyNamedrawRect.x,currencyNamedrawRect.y,currencyNamedrawRect.width,currencyNamedrawRect.height),currencyName);
-        GUI.TextField(new Rect(balancedrawRect.x,balancedrawRect.y,balancedrawRect.width,balancedrawRect.height),valBalance);
+        bool ret = GUI.Button (drawRect,String.Empty);
+        GUI.TextField(currencyNamedrawRect,currencyName);
+        GUI.TextField(balancedrawRect,valBalance);
         /* Area for the coin icon on the balance */
-        GUI.TextArea(new Rect(CoindrawRect.x, CoindrawRect.y, CoindrawRect.width, CoindrawRect.height), string.Empty);
+        GUI.TextArea(CoindrawRect, string.Empty);
 
         return ret;
     }
@@ -172,7 +170,7 @@ public class IxdalorBalanceControl:MonoBehaviour {
             balancedrawRect = calcSubviewRect(subdrawRect, new Rect(12, 22, 75, 20), ratio);
 
             /* Coin icon area */
-            CoindrawRect = calcSubviewRect(subdrawRect, new Rect(90, 2, 42, 42), ratio);
+            CoindrawRect = calcSubviewRect(subdrawRect, new Rect(90, 2, CoiniconSize, CoiniconSize), ratio);
     }
 
 	/// <summary>
