@@ -1,5 +1,4 @@
 using Ixdalor;
-using AuthCallBackLib;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

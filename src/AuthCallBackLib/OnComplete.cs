@@ -1,5 +1,4 @@
 using Ixdalor;
-using AppdataDelEntriesCallBackLib;
 using System;
 using UnityEngine;
 

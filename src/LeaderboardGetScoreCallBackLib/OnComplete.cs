@@ -20,7 +20,7 @@ public OnComplete(){}
 	
 		public void GetonSuccess(string utf8string)
 		{
-			IxdalorLeaderboardTopScore response = new IxdalorLeaderboardTopScore();
+			IxdalorLeaderboardTopScore response;
 			try{
 				response = JsonMapper.ToObject<IxdalorLeaderboardTopScore>(utf8string);
 			}

@@ -23,7 +23,7 @@ public void SetErrorCallBack(OnError del){
 
 	public void GetonSuccess(string utf8string)
 		{
-			IxdalorLeaderboardTopScore response = new IxdalorLeaderboardTopScore();
+			IxdalorLeaderboardTopScore response;
 			try{	response = JsonMapper.ToObject<IxdalorLeaderboardTopScore>(utf8string);
 			}
 			catch{

@@ -20,7 +20,7 @@ public class OnComplete{
 
 		public void GetonSuccess(string utf8string)
 		{
-			IxdalorLeaderboardResponse response = new IxdalorLeaderboardResponse();
+			IxdalorLeaderboardResponse response;
 			try{
 				response = JsonMapper.ToObject<IxdalorLeaderboardResponse>(utf8string);
 			}

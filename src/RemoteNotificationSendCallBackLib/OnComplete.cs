@@ -23,7 +23,7 @@ public void SetErrorCallBack(OnError del){
 
 		public void GetonSuccess(string utf8string)
 		{
-			IxdalorRemoteNotificationResponse response = new IxdalorRemoteNotificationResponse();
+			IxdalorRemoteNotificationResponse response;
 			
 			try{
 				response = JsonMapper.ToObject<IxdalorRemoteNotificationResponse>(utf8string);
