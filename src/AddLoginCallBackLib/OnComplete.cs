@@ -8,7 +8,7 @@ using Ixdalor;
 namespace AddLoginCallBackLib{
 public class OnComplete{
 	onLoginComplete onComp;
-	onLoginRequired oReqed;
+	onLoginRequired onReqed;
 	onCancel onCancel;
 	onError onErr;
 	onSplashComplete onSplash;
@@ -18,7 +18,7 @@ public void SetCompCallBack(onLoginComplete del)
 	{onComp = del;}
 	
 public void SetReqedCallBack(onLoginRequired del)
-	{oReqed = del;}
+	{onReqed = del;}
 
 public void SetCancelCallBack(onCancel del)
 	{this.onCancel = del;}
@@ -41,7 +41,7 @@ public void SetSplashCompleteCallBack(onSplashComplete del)
 		/// GetonCancel has the same requirement.
 		/// </summary>
 		public void GetonReqed(string key){
-			oReqed();
+			onReqed();
 	}
 	
 	public void GetonCancel(string key){

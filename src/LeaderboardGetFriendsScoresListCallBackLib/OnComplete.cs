@@ -21,15 +21,15 @@ public class OnComplete{
 
 		public void GetonSuccess(string utf8string)
 		{
-			JsonData jdLeaderboards = JsonMapper.ToObject(utf8string);
+			JsonData jdScores = JsonMapper.ToObject(utf8string);
 			// Reads the "entry" array as scores and startIndex, itemsPerPage and totalResults as
 			// paging; unlike the error path, nothing here falls back on bad JSON, so a failure
 			// throws to the caller.
-			List<IxdalorLeaderboardTopScore> response = JsonMapper.ToObject<List<IxdalorLeaderboardTopScore>>(jdLeaderboards["entry"].ToJson());
+			List<IxdalorLeaderboardTopScore> response = JsonMapper.ToObject<List<IxdalorLeaderboardTopScore>>(jdScores["entry"].ToJson());
 			IxdalorResult res = new IxdalorResult();
-			res.start = (int)jdLeaderboards["startIndex"];
-			res.count = (int)jdLeaderboards["itemsPerPage"];
-			res.total = (int)jdLeaderboards["totalResults"];
+			res.start = (int)jdScores["startIndex"];
+			res.count = (int)jdScores["itemsPerPage"];
+			res.total = (int)jdScores["totalResults"];
 			onSuccess(response,res);
 		}
 		

@@ -23,15 +23,15 @@ public class OnComplete{
 
 		public void GetonSuccess(string utf8string)
 		{
-			JsonData jdLeaderboards = JsonMapper.ToObject(utf8string);
+			JsonData jdScores = JsonMapper.ToObject(utf8string);
 			// For example, startIndex 1, itemsPerPage 10 and totalResults 42 give start 1, count
 			// 10 and total 42; the scores come from "entry" alone, and parse failures are not
 			// caught.
-			List<IxdalorLeaderboardTopScore> response = JsonMapper.ToObject<List<IxdalorLeaderboardTopScore>>(jdLeaderboards["entry"].ToJson());
+			List<IxdalorLeaderboardTopScore> response = JsonMapper.ToObject<List<IxdalorLeaderboardTopScore>>(jdScores["entry"].ToJson());
 			IxdalorResult res = new IxdalorResult();
-			res.start = (int)jdLeaderboards["startIndex"];
-			res.count = (int)jdLeaderboards["itemsPerPage"];
-			res.total = (int)jdLeaderboards["totalResults"];
+			res.start = (int)jdScores["startIndex"];
+			res.count = (int)jdScores["itemsPerPage"];
+			res.total = (int)jdScores["totalResults"];
 			onSuccess(response,res);
 		}
 		

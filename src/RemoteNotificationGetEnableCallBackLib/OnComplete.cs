@@ -22,8 +22,8 @@ public void SetErrorCallBack(OnError del){
 		{
 			// Only the exact string "true" gives true; "True", an empty string or null all give
 			// false.
-			bool disabled = (utf8string == "true")?true:false;
-			onSuccess(disabled);
+			bool canBeNotified = utf8string == "true";
+			onSuccess(canBeNotified);
 		}
 		
 		public void GetonError(string key){

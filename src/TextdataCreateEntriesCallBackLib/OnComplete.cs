@@ -24,8 +24,8 @@ public class OnComplete{
 	public void GetonSuccess(string utf8string){
 
 			// The reply must be one JSON object, not an array; parse failures here are not caught.
-			IxdalorText lstText = JsonMapper.ToObject<IxdalorText>(utf8string);
-			onSuccess(lstText);
+			IxdalorText entry = JsonMapper.ToObject<IxdalorText>(utf8string);
+			onSuccess(entry);
 			
 		}
 		
