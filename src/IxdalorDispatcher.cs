@@ -148,8 +148,7 @@ public class IxdalorDispatcher {
 		return ToUTF8(ret);
 	}
 	public static string deleteCurrentUserScore(string leaderboardId){
-		string ret = leaderboardId;
-		return ToUTF8(ret);
+		return ToUTF8(leaderboardId);
 	}
 
     public static string shareMessage(string message, string title, string pictureUrl){

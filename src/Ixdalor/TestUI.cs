@@ -21,7 +21,7 @@ namespace Ixdalor
 		protected TestUI() {}
 		public string announceString {get; protected set;}
 		
-		#region Porotosso UI
+		#region Button panel
 
 		public void OnGUI()
 		{	
